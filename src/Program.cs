@@ -11,7 +11,7 @@ namespace RTTPrj
         private static extern int GetLastError();
         [DllImport("coredll.Dll",EntryPoint="ReleaseMutex")]
         private static extern int ReleaseMutex(IntPtr hMutex);
-        [DllImport("coredll.Dll",EntryPoint="CreateMutex")]
+        [DllImport("coredll.Dll",EntryPoint="CreateMutex",SetLastError=true)]
         private static extern IntPtr CreateMutex(SECURITY_ATTRIBUTES lpMutexAttributes, bool bInitialOwner, string lpName);
         [MTAThread]
         static void Main()
@@ -21,9 +21,9 @@ namespace RTTPrj
             // The named mutex "RTTPrj" is shared by every process, so a second launch opens the
             // existing one instead of creating a new one.
             hMutex=CreateMutex(null,false, "RTTPrj");
-            // GetLastError must be read straight after CreateMutex, before any other call can
+            // SetLastError saves the error code straight after CreateMutex, before any other call can
             // overwrite the error code.
-            handle=GetLastError();
+            handle=Marshal.GetLastWin32Error();
             if(handle==ERROR_ALREADY_EXISTS)
             {
                 MessageBox.Show("Allow run a program simultaneously!!");
