@@ -16,15 +16,15 @@ namespace RTTPrj
         [MTAThread]
         static void Main()
         {
-            int handle;
+            int error;
             IntPtr hMutex;
             // The named mutex "RTTPrj" is shared by every process, so a second launch opens the
             // existing one instead of creating a new one.
             hMutex=CreateMutex(null,false, "RTTPrj");
-            // SetLastError saves the error code straight after CreateMutex, before any other call can
+            // GetLastError must be read straight after CreateMutex, before any other call can
             // overwrite the error code.
-            handle=Marshal.GetLastWin32Error();
-            if(handle==ERROR_ALREADY_EXISTS)
+            error=Marshal.GetLastWin32Error();
+            if(error==ERROR_ALREADY_EXISTS)
             {
                 MessageBox.Show("Allow run a program simultaneously!!");
                 ReleaseMutex(hMutex);
